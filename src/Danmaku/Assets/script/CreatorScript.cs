@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class CreatorScript : MonoBehaviour
+{
+    private float timer; //タイマー
+
+    //オブジェクトプレハブ
+    public GameObject enemy;
+    //Start is called before the first frame update
+    //間隔
+    int interval = 2;
+    private void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        //タイマー働かせる
+        timer += Time.deltaTime;
+        //オブジェクトの作成(timerが2を超えたら）
+        if (timer >= interval)
+        {
+            //オブジェクトの作成位置
+            transform.position = new Vector3(20, Random.Range(-5f, 5f),0);
+            //プレハブからオブジェクトの複製
+            Instantiate(enemy, transform.position, transform.rotation);
+            //タイマーリセット
+            timer = 0;
+        }
+    }
+}
