@@ -97,7 +97,6 @@ public static class Host
         else if (w.Length == 2 && w[0] == "press" && Find(o => o.name == w[1]) is GameObject button)
         {
             button.SendMessage("Click");
-            Engine.Flush();
         }
         else if (w.Length > 0 && int.TryParse(w[0], out int n) && Hold(w.Skip(1)))
         {
@@ -110,6 +109,7 @@ public static class Host
         {
             return "cannot read: " + line;
         }
+        Engine.Flush();
         return Show();
     }
 
@@ -156,9 +156,9 @@ public static class Host
                 s += Invariant($" RGBA({c.r:F3}, {c.g:F3}, {c.b:F3}, {c.a:F3})");
             }
         }
-        if (Camera.main != null)
+        if (Camera.main is Camera camera)
         {
-            var a = Camera.main.transform.eulerAngles;
+            var a = camera.transform.eulerAngles;
             s += Invariant($" | Camera ({a.x:F1}, {a.y:F1}, {a.z:F1})");
         }
         foreach (var t in Engine.objects.Select(o => o.GetComponent<Text>()).Where(t => t != null && t.enabled))

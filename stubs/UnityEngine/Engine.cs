@@ -63,7 +63,6 @@ namespace UnityEngine
         {
             a.SendMessage(message, new Collision { gameObject = b });
             b.SendMessage(message, new Collision { gameObject = a });
-            Flush();
         }
     }
 }
