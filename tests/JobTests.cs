@@ -60,6 +60,8 @@ public class JobTests
         Assert.Equal(0.1f, player.y);
         Host.Run("20");
         Assert.True(player.y < 0.1f);
+        Host.Run("3600");
+        Assert.Contains("Player (0.00, 0.00, 0.00)", Host.Run("1 UpArrow"));
     }
 
     [Fact]

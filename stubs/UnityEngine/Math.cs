@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: vectors, rotations, colours and random numbers. Not Unity's code.
+// Stands in for the Unity engine: vectors, rotations, colours, random numbers and Mathf. Not Unity's code.
 using System;
 
 namespace UnityEngine
@@ -103,5 +103,10 @@ namespace UnityEngine
 
         // max excluded
         public static int Range(int min, int max) => rng.Next(min, max);
+    }
+
+    public static class Mathf
+    {
+        public static float Max(float a, float b) => a > b ? a : b;
     }
 }

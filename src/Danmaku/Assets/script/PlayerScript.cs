@@ -51,7 +51,7 @@ public class PlayerScript : MonoBehaviour
         if(time >= 30.0f)
         {
             Debug.Log("speedDown!");
-            y -= Time.deltaTime*0.002f;
+            y = Mathf.Max(y - Time.deltaTime*0.002f, 0);
         }
         
     }
