@@ -107,6 +107,6 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public static float Max(float a, float b) => a > b ? a : b;
+        public static float Max(float a, float b) => MathF.Max(a, b);
     }
 }
