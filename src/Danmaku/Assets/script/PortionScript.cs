@@ -8,7 +8,7 @@ public class PortionScript : MonoBehaviour
     public GameObject P;
     //Start is called before the first frame update
     //間隔
-    int In = 15;
+    int interval = 15;
     void Start()
     {
         
@@ -20,7 +20,7 @@ public class PortionScript : MonoBehaviour
         //タイマー働かせる
         timer += Time.deltaTime;
         //オブジェクトの作成(timerが15を超えたら）
-        if (timer >= In)
+        if (timer >= interval)
         {
             //オブジェクトの作成位置
             transform.position = new Vector3(Random.Range(216,743),100,Random.Range(262, 786));
