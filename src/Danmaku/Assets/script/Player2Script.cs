@@ -14,7 +14,7 @@ public class Player2Script : MonoBehaviour
     private float giveup;
     public Rigidbody rb;
     float TimeFigure = 0.5f;
-    public static float serviveC = 0;
+    public static float surviveCount = 0;
     public static float result = 0;
     public Vector3 LocalGravity;
     
@@ -27,7 +27,7 @@ public class Player2Script : MonoBehaviour
         rb = transform.GetComponent<Rigidbody>();
         x = 20;
         x2 = 20;
-        serviveC = 0;
+        surviveCount = 0;
     }
 
     public static float  speed()
@@ -35,13 +35,13 @@ public class Player2Script : MonoBehaviour
         return x;
     }
     public static float getScore(){
-        return serviveC;
+        return surviveCount;
     }
 
     // Update is called once per frame
     void Update()
     {
-        serviveC += Time.deltaTime;
+        surviveCount += Time.deltaTime;
 
         x2 -= Time.deltaTime*TimeFigure ;
         x -= Time.deltaTime*TimeFigure ;
