@@ -7,9 +7,9 @@ using UnityEngine.Events;
 
 public class Player2Script : MonoBehaviour
 {
-    public static float x = 20f;
+    public static float moveSpeed = 20f;
     public float count;
-    public static float x2 = 20f;
+    public static float storedSpeed = 20f;
     public float time;
     private float giveup;
     public Rigidbody rb;
@@ -25,14 +25,14 @@ public class Player2Script : MonoBehaviour
     void Start()
     {
         rb = transform.GetComponent<Rigidbody>();
-        x = 20;
-        x2 = 20;
+        moveSpeed = 20;
+        storedSpeed = 20;
         surviveCount = 0;
     }
 
     public static float  speed()
     {
-        return x;
+        return moveSpeed;
     }
     public static float getScore(){
         return surviveCount;
@@ -43,34 +43,34 @@ public class Player2Script : MonoBehaviour
     {
         surviveCount += Time.deltaTime;
 
-        x2 -= Time.deltaTime*TimeFigure ;
-        x -= Time.deltaTime*TimeFigure ;
+        storedSpeed -= Time.deltaTime*TimeFigure ;
+        moveSpeed -= Time.deltaTime*TimeFigure ;
         
         if (Input.GetKey(KeyCode.UpArrow))
         {
 
-            rb.velocity = transform.forward * x;
+            rb.velocity = transform.forward * moveSpeed;
             giveup += Time.deltaTime;
         }
 
         if (Input.GetKey(KeyCode.DownArrow))
         {
 
-            rb.velocity = transform.forward * -x;
+            rb.velocity = transform.forward * -moveSpeed;
             giveup += Time.deltaTime;
         }
 
         if (Input.GetKey(KeyCode.LeftArrow))
         {
 
-            rb.velocity = transform.right * -x;
+            rb.velocity = transform.right * -moveSpeed;
             giveup += Time.deltaTime;
         }
 
         if (Input.GetKey(KeyCode.RightArrow))
         {
 
-            rb.velocity = transform.right * x;
+            rb.velocity = transform.right * moveSpeed;
             giveup += Time.deltaTime;
         }
 
@@ -94,13 +94,13 @@ public class Player2Script : MonoBehaviour
         {
             if(giveup >= 5.0f)
             {
-            x = 0;
+            moveSpeed = 0;
             TimeFigure = 0f;
             Debug.Log("Cannot move...");
             }
         }
 
-        if (x <= 10 && x2 <= 10)
+        if (moveSpeed <= 10 && storedSpeed <= 10)
         {
             GetComponent<Renderer>().material.color = Color.black;
         }
@@ -108,11 +108,11 @@ public class Player2Script : MonoBehaviour
         {
              GetComponent<Renderer>().material.color = new Color32(255, 174, 93,255);
         }
-        if(x<0 && x2 < 0)
+        if(moveSpeed<0 && storedSpeed < 0)
         {
                 SceneManager.LoadScene("GameOver2");
-                x = 0;
-                x2 = 0;
+                moveSpeed = 0;
+                storedSpeed = 0;
                 time = 0;
         }
         
@@ -131,13 +131,13 @@ public class Player2Script : MonoBehaviour
     {
         if (collision.gameObject.tag == "snack")
         {
-            x2 +=3.0f;
+            storedSpeed +=3.0f;
             Debug.Log("get!");
             Debug.Log("speedUP");
             Destroy(collision.gameObject);
             count++;
 
-            x = x2;
+            moveSpeed = storedSpeed;
 
 
         }
@@ -146,15 +146,15 @@ public class Player2Script : MonoBehaviour
         {
             Debug.Log("speedChange!");
             Destroy(collision.gameObject);
-            x2 += 5.0f;
-            x = x2;
+            storedSpeed += 5.0f;
+            moveSpeed = storedSpeed;
 
         }
 
         if (collision.gameObject.tag == "terrain")
         {
             time = 0;
-            x = x2;
+            moveSpeed = storedSpeed;
             giveup = 0;
             TimeFigure = 0.5f;
         }
