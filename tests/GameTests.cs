@@ -6,10 +6,10 @@ using Xunit;
 // The engine stand-in is static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job, through the host's scenes and typed lines, then the rules the jobs rest on.
-public class JobTests
+// One test for each thing the game does, through the host's scenes and typed lines, then the rules it rests on.
+public class GameTests
 {
-    static JobTests() => Host.Scenes();
+    static GameTests() => Host.Scenes();
 
     static string Play(string scene, params string[] lines)
     {
